@@ -1,0 +1,134 @@
+using Android.Content;
+using Android.Gms.Ads;
+using Android.Views;
+using UnitConverterApp.Controls;
+using UnitConverterApp.Droid;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using AdView = Android.Gms.Ads.AdView;
+using View = Xamarin.Forms.View;
+
+namespace UnitConverterApp.Droid
+{
+	public class AdMobRenderer : ViewRenderer
+	{
+		private View temp;
+	
+
+		public AdMobRenderer(Context context) : base(context)
+		{
+
+		}
+
+		/// <summary>
+		/// Builds the native banner once, on the first element change while no control exists;
+		/// later changes only reach the base renderer. Any failure is swallowed, so a bad unit ID
+		/// leaves an empty view rather than a crash.
+		/// </summary>
+		protected override void OnElementChanged(ElementChangedEventArgs<View> e)
+		{
+
+			try
+			{
+				// Defaults to the normal banner ID; only an AdMobView named "ExitAd" switches to
+				// the exit banner. A non-AdMobView element makes the cast null and the inner catch
+				// keeps the default.
+				string str = MainActivity.AdmobBanner;
+				try
+				{
+					if ((e.NewElement as AdMobView).Ctlname == "ExitAd")
+					{
+						str = MainActivity.AdmobBannerExit;
+					}
+				}
+				catch
+				{
+
+				}
+
+				if (Control == null)
+				{
+					// Types 1 and 2 use Google ads, 3 and 4 Facebook; any other value shows no
+					// banner.
+					if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
+					{
+						SHowGoogleAds(str, e);
+					}
+
+					if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
+					{
+						SHowFaceBookAds(str, e);
+					}
+				}
+					base.OnElementChanged(e);
+			}
+			catch (System.Exception ex)
+			{
+				
+			}
+
+		}
+
+		/// <summary>
+		/// Height is set on the Forms element before the native view is attached so layout reserves
+		/// the banner space.
+		/// </summary>
+		private void SHowGoogleAds(string bannerID, ElementChangedEventArgs<View> e)
+        {
+			var adView = new AdView(Context);
+			adView.AdSize = AdSize.Banner;
+			adView.AdUnitId = bannerID;
+			var requestbuilder = new AdRequest.Builder();
+			adView.LoadAd(requestbuilder.Build());
+
+
+			
+			e.NewElement.HeightRequest = GetSmartBannerDpHeight();
+
+			SetNativeControl(adView);
+		}
+
+		/// <summary>
+		/// Picks 32, 50 or 90 dp from the screen height in dp. Example: 1920 px at density 3 gives
+		/// 640 dp, so 50.
+		/// </summary>
+		private int GetSmartBannerDpHeight()
+		{
+			var dpHeight = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
+			if (dpHeight <= 400)
+				return 32;
+			if (dpHeight > 400 && dpHeight <= 720)
+				return 50;
+			return 90;
+		}
+
+		private void SHowFaceBookAds(string bannerID, ElementChangedEventArgs<View> e)
+		{
+			var ad = new Xamarin.Facebook.Ads.AdView(Context, bannerID, GetAdSize());
+
+			ad.LayoutParameters = new ViewGroup.LayoutParams(-2, -2);
+
+			var adView = ad;
+			adView.LoadAd();
+
+
+			
+			e.NewElement.HeightRequest = GetSmartBannerDpHeight();
+
+			SetNativeControl(adView);
+		}
+		/// <summary>
+		/// Uses the same 400 and 720 dp thresholds as GetSmartBannerDpHeight so the Facebook banner
+		/// matches the reserved height.
+		/// </summary>
+		private Xamarin.Facebook.Ads.AdSize GetAdSize()
+		{
+			var dpHeight = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
+			if (dpHeight <= 400)
+				return Xamarin.Facebook.Ads.AdSize.Banner32050;
+			if (dpHeight > 400 && dpHeight <= 720)
+				return Xamarin.Facebook.Ads.AdSize.BannerHeight50;
+			return Xamarin.Facebook.Ads.AdSize.BannerHeight90;
+		}
+	}
+}
