@@ -2,6 +2,7 @@ using System;
 using UnitConverterApp.Helper;
 
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 [assembly: XamlCompilation(XamlCompilationOptions.Compile)]
 namespace UnitConverterApp

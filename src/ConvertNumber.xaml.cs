@@ -140,17 +140,14 @@ namespace UnitConverterApp
 
         private void Convert()
         {
-            double val = 0;
-            // The filtered digits are parsed as a decimal number whatever the base. Letters make
-            // hex input like "1F" fail to parse, and then the list keeps showing the previous
-            // result.
-            if (double.TryParse(txtValue.Text.Trim(), out val))
+            // The filtered digits are handed on as typed, in the selected unit's base; an empty
+            // entry leaves the previous result on screen.
+            string val = txtValue.Text.Trim();
+            if (val.Length > 0)
             {
                 UnitData selUnit = picker.SelectedItem as UnitData;
-                // The value is handed on as a string re-formatted from the double, so leading
-                // zeros are dropped ("007" becomes "7").
                 ObservableCollection<UnitData> localList 
-                    = baseList.GetValueList(val.ToString(), selUnit);
+                    = baseList.GetValueList(val, selUnit);
 
                 listview.ItemsSource = localList;
             }

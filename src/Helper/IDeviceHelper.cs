@@ -1,0 +1,9 @@
+namespace UnitConverterApp.Helper
+{
+    public interface IDeviceHelper
+    {
+        void ExitApp();
+        void PrepareInterstitialAd();
+        void ShowInterstitialAd();
+    }
+}
