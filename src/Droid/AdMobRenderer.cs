@@ -8,6 +8,7 @@ using Xamarin.Forms.Platform.Android;
 using AdView = Android.Gms.Ads.AdView;
 using View = Xamarin.Forms.View;
 
+[assembly: ExportRenderer(typeof(AdMobView), typeof(AdMobRenderer))]
 namespace UnitConverterApp.Droid
 {
 	public class AdMobRenderer : ViewRenderer
