@@ -57,6 +57,21 @@ namespace UnitConverterApp.Tests
             Assert.Contains("Full-screen Facebook ad shown: YOUR_FACEBOOK_INTERSTITIAL_PLACEMENT_ID", Printed(GetDeviceInfo.ShowInterstitialAd));
         }
 
+        [Fact]
+        public void AddTypeTwoServesGoogleAds()
+        {
+            MainActivity.AddType = 2;
+            try
+            {
+                Assert.Contains("Google banner ca-app-pub-3940256099942544/6300978111 320x50", Start());
+                Assert.Contains("Full-screen Google ad shown: ca-app-pub-3940256099942544/1033173712", Send("tap Length"));
+            }
+            finally
+            {
+                MainActivity.AddType = 3;
+            }
+        }
+
         [Theory]
         [InlineData("Length", "Mile", "1", "Meter", 1609.344)]
         [InlineData("Temperature", "Celsius", "100", "Fahrenheit", 212)]
