@@ -227,7 +227,7 @@ namespace UnitConverterApp.Helper
             data.UnitName = "Imperial Fluid Ounce";
             data.UnitDesc = "Imperial Fluid Ounce";
             data.factor = 35.195079728;
-            data.UnitSymbol = "fl oz (US)";
+            data.UnitSymbol = "fl oz (UK)";
             data.BaseValue = 0;
             master.Add(data);
 
