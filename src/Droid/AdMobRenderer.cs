@@ -13,8 +13,6 @@ namespace UnitConverterApp.Droid
 {
 	public class AdMobRenderer : ViewRenderer
 	{
-		private View temp;
-	
 
 		public AdMobRenderer(Context context) : base(context)
 		{
@@ -34,12 +32,12 @@ namespace UnitConverterApp.Droid
 				// Defaults to the normal banner ID; only an AdMobView named "ExitAd" switches to
 				// the exit banner. A non-AdMobView element makes the cast null and the inner catch
 				// keeps the default.
-				string str = MainActivity.AdmobBanner;
+				string bannerID = MainActivity.AdmobBanner;
 				try
 				{
 					if ((e.NewElement as AdMobView).Ctlname == "ExitAd")
 					{
-						str = MainActivity.AdmobBannerExit;
+						bannerID = MainActivity.AdmobBannerExit;
 					}
 				}
 				catch
@@ -53,12 +51,12 @@ namespace UnitConverterApp.Droid
 					// banner.
 					if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
 					{
-						SHowGoogleAds(str, e);
+						ShowGoogleAds(bannerID, e);
 					}
 
 					if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
 					{
-						SHowFaceBookAds(str, e);
+						ShowFacebookAds(bannerID, e);
 					}
 				}
 					base.OnElementChanged(e);
@@ -74,7 +72,7 @@ namespace UnitConverterApp.Droid
 		/// Height is set on the Forms element before the native view is attached so layout reserves
 		/// the banner space.
 		/// </summary>
-		private void SHowGoogleAds(string bannerID, ElementChangedEventArgs<View> e)
+		private void ShowGoogleAds(string bannerID, ElementChangedEventArgs<View> e)
         {
 			var adView = new AdView(Context);
 			adView.AdSize = AdSize.Banner;
@@ -103,20 +101,19 @@ namespace UnitConverterApp.Droid
 			return 90;
 		}
 
-		private void SHowFaceBookAds(string bannerID, ElementChangedEventArgs<View> e)
+		private void ShowFacebookAds(string bannerID, ElementChangedEventArgs<View> e)
 		{
 			var ad = new Xamarin.Facebook.Ads.AdView(Context, bannerID, GetAdSize());
 
-			ad.LayoutParameters = new ViewGroup.LayoutParams(-2, -2);
+			ad.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
-			var adView = ad;
-			adView.LoadAd();
+			ad.LoadAd();
 
 
 			
 			e.NewElement.HeightRequest = GetSmartBannerDpHeight();
 
-			SetNativeControl(adView);
+			SetNativeControl(ad);
 		}
 		/// <summary>
 		/// Uses the same 400 and 720 dp thresholds as GetSmartBannerDpHeight so the Facebook banner

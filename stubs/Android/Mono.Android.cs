@@ -132,6 +132,8 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
+            public const int WrapContent = -2;
+
             public LayoutParams(int width, int height)
             {
                 Width = width;
