@@ -40,11 +40,11 @@ namespace UnitConverterApp.Droid
         /// </summary>
         public void PrepareInterstitialAd()
         {
-            var ad = Application.Context;
+            var context = Application.Context;
 
             if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
             {
-                _ad = new InterstitialAd(ad);
+                _ad = new InterstitialAd(context);
                 _ad.AdUnitId = MainActivity.AdMobINI;
                 var listener = new InterstitialAdListener(_ad);
                 listener.OnAdLoaded();
@@ -56,7 +56,7 @@ namespace UnitConverterApp.Droid
             if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
             {
                 // AdMobINI holds the Facebook placement ID when type is 3 or 4.
-                _adFacebook = new Xamarin.Facebook.Ads.InterstitialAd(ad, MainActivity.AdMobINI);
+                _adFacebook = new Xamarin.Facebook.Ads.InterstitialAd(context, MainActivity.AdMobINI);
                 _adFacebook.LoadAd();
                 _adFacebook.SetAdListener(new InterstitialFaceBookAdListener(_adFacebook));
             }
