@@ -49,12 +49,12 @@ namespace UnitConverterApp.Droid
 				{
 					// Types 1 and 2 use Google ads, 3 and 4 Facebook; any other value shows no
 					// banner.
-					if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
+					if (MainActivity.AdType == 1 || MainActivity.AdType == 2)
 					{
 						ShowGoogleAds(bannerID, e);
 					}
 
-					if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
+					if (MainActivity.AdType == 3 || MainActivity.AdType == 4)
 					{
 						ShowFacebookAds(bannerID, e);
 					}

@@ -42,7 +42,7 @@ namespace UnitConverterApp.Droid
         {
             var context = Application.Context;
 
-            if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
+            if (MainActivity.AdType == 1 || MainActivity.AdType == 2)
             {
                 _ad = new InterstitialAd(context);
                 _ad.AdUnitId = MainActivity.AdMobINI;
@@ -53,7 +53,7 @@ namespace UnitConverterApp.Droid
                 _ad.LoadAd(requestbuilder.Build());
             }
 
-            if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
+            if (MainActivity.AdType == 3 || MainActivity.AdType == 4)
             {
                 // AdMobINI holds the Facebook placement ID when type is 3 or 4.
                 _adFacebook = new Xamarin.Facebook.Ads.InterstitialAd(context, MainActivity.AdMobINI);
@@ -78,7 +78,7 @@ namespace UnitConverterApp.Droid
         {
             try
             {
-                if (MainActivity.AddType == 1 || MainActivity.AddType == 2)
+                if (MainActivity.AdType == 1 || MainActivity.AdType == 2)
                 {
                     if (_ad.IsLoaded)
                     {
@@ -87,7 +87,7 @@ namespace UnitConverterApp.Droid
                 }
 
 
-                if (MainActivity.AddType == 3 || MainActivity.AddType == 4)
+                if (MainActivity.AdType == 3 || MainActivity.AdType == 4)
                 {
                     if (_adFacebook.IsAdLoaded)
                     {

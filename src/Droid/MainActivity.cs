@@ -22,7 +22,7 @@ namespace UnitConverterApp.Droid
         /// Selects the ad source: 1 Google live, 2 Google test units, 3 Facebook live, 4 Facebook
         /// in test mode.
         /// </summary>
-        public static int AddType = 3;
+        public static int AdType = 3;
         public static string AdmobBanner = "";
         public static string AdMobINI = "";
         public static string AdmobBannerExit = "";
@@ -50,7 +50,7 @@ namespace UnitConverterApp.Droid
 
         void InitAdsKey()
         {
-            switch (AddType)
+            switch (AdType)
             {
                 case 1:
                     AdmobBanner = "YOUR_ADMOB_BANNER_UNIT_ID";

@@ -58,9 +58,9 @@ namespace UnitConverterApp.Tests
         }
 
         [Fact]
-        public void AddTypeTwoServesGoogleAds()
+        public void AdTypeTwoServesGoogleAds()
         {
-            MainActivity.AddType = 2;
+            MainActivity.AdType = 2;
             try
             {
                 Assert.Contains("Google banner ca-app-pub-3940256099942544/6300978111 320x50", Start());
@@ -68,7 +68,7 @@ namespace UnitConverterApp.Tests
             }
             finally
             {
-                MainActivity.AddType = 3;
+                MainActivity.AdType = 3;
             }
         }
 
