@@ -25,14 +25,14 @@ namespace UnitConverterApp
             // refill through this assignment.
             listview.ItemsSource = lst;
         }
-        void listviewExpenes_ItemTapped(object sender, ItemTappedEventArgs e)
+        void listview_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             // The tapped item is always an AppData here, since the list is filled only by AddData.
-            var _appdata = e.Item as AppData;
+            var appdata = e.Item as AppData;
             string url = "";
             if (Device.RuntimePlatform== Device.Android)
             {
-                url = _appdata.URLandroid;
+                url = appdata.URLandroid;
                 // Clearing the selection on Android lets the same row be tapped again without
                 // staying highlighted.
                 listview.SelectedItem = null;
@@ -40,7 +40,7 @@ namespace UnitConverterApp
             else
             {
                 // Every platform other than Android gets the iOS store link.
-                url = _appdata.URLiOS;
+                url = appdata.URLiOS;
             }
             // The returned task is not awaited, so the tap handler returns before the store page
             // opens.
