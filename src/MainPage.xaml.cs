@@ -34,23 +34,23 @@ namespace UnitConverterApp
         {
             try
             {
-                Uri rateURl = null;
-                // Platforms other than iOS and Android return before launching, so rateURl is
+                Uri rateUrl = null;
+                // Platforms other than iOS and Android return before launching, so rateUrl is
                 // never passed on as null.
                 if (Device.RuntimePlatform.Equals("iOS"))
                 {
                     string newURL = "https://itunes.apple.com/us/app/unit-converter/id0000000000?action=write-review";
-                    rateURl = new Uri(newURL);
+                    rateUrl = new Uri(newURL);
                 }
                 else if (Device.RuntimePlatform.Equals("Android"))
                 {
                     string newURL = "https://play.google.com/store/apps/details?id=com.example.UnitConverterApp";
-                    rateURl = new Uri(newURL);
+                    rateUrl = new Uri(newURL);
                 }
                 else
                     return;
 
-                Launcher.OpenAsync(rateURl);
+                Launcher.OpenAsync(rateUrl);
             }
             catch { }
         }
@@ -60,7 +60,7 @@ namespace UnitConverterApp
         /// </summary>
         protected override bool OnBackButtonPressed()
         {
-            cntExite.IsVisible = true;
+            cntExit.IsVisible = true;
             return true;
         }
         private void btnExitYes_Clicked(object sender, EventArgs e)
@@ -70,7 +70,7 @@ namespace UnitConverterApp
 
         private void btnExitNo_Clicked(object sender, EventArgs e)
         {
-            cntExite.IsVisible = false;
+            cntExit.IsVisible = false;
         }
 
         private async void btnOther_Clicked(object sender, EventArgs e)
