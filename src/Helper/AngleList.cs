@@ -13,19 +13,19 @@ namespace UnitConverterApp.Helper
         {
             // factor is degrees per unit, so this turns the input into degrees, e.g. "2" in
             // revolution gives 2 * 360 = 720.
-            double baseV = (double.Parse(val) * objData.factor);
+            double dblVal = (double.Parse(val) * objData.factor);
             // A fresh list is built per call, so the shared unit definitions are never changed by
             // a conversion.
-            ObservableCollection<UnitData> olist = UnitData();
-            for (int i = 0; i < olist.Count; i++)
+            ObservableCollection<UnitData> master = UnitData();
+            for (int i = 0; i < master.Count; i++)
             {
-                UnitData mData = olist[i];
+                UnitData data = master[i];
                 // Dividing degrees by each unit's factor gives the value in that unit, e.g. 720 /
                 // 90 = 8 quadrants.
-                mData.BaseValue = (baseV / mData.factor);
-                olist[i] = mData;
+                data.BaseValue = (dblVal / data.factor);
+                master[i] = data;
             }
-            return olist;
+            return master;
         }
         /// <summary>
         /// Conversion runs through GetValueList with degree factors, so the subid-based hooks are
@@ -47,67 +47,67 @@ namespace UnitConverterApp.Helper
         /// </summary>
         private ObservableCollection<UnitData> UnitData()
         {
-            ObservableCollection<UnitData> m = new ObservableCollection<UnitData>();
-            UnitData d = new UnitData();
-            d.UnitName = "Degree";
-            d.UnitDesc="Degree";
-            d.factor = 1;
-            d.BaseValue = 0;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "radian ";
-            d.UnitDesc= "radian ";
-            d.factor = 57.29577951308232;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "grad";
-            d.UnitDesc= "grad";
-            d.factor = 0.9;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "minute";
-            d.UnitDesc= "minute";
+            ObservableCollection<UnitData> master = new ObservableCollection<UnitData>();
+            UnitData data = new UnitData();
+            data.UnitName = "Degree";
+            data.UnitDesc="Degree";
+            data.factor = 1;
+            data.BaseValue = 0;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "radian ";
+            data.UnitDesc= "radian ";
+            data.factor = 57.29577951308232;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "grad";
+            data.UnitDesc= "grad";
+            data.factor = 0.9;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "minute";
+            data.UnitDesc= "minute";
             // This and the second factor carry more digits than a double holds and are rounded to
             // it.
-            d.factor = 0.0166666666666666666666666666666667;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "second";
-            d.UnitDesc= "second";
-            d.factor = 0.000277777777777777777777777777777778;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "gon";
-            d.UnitDesc= "gon";
+            data.factor = 0.0166666666666666666666666666666667;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "second";
+            data.UnitDesc= "second";
+            data.factor = 0.000277777777777777777777777777777778;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "gon";
+            data.UnitDesc= "gon";
             // gon and grad both equal 0.9 degrees, so they always show the same value.
-            d.factor = 0.9;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "mil";
-            d.UnitDesc= "mil";
-            d.factor = 0.05625;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "revolution";
-            d.UnitDesc= "revolution";
-            d.factor = 360;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "quadrant";
-            d.UnitDesc= "quadrant";
-            d.factor = 90;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "octant";
-            d.UnitDesc= "octant";
-            d.factor = 45;
-            m.Add(d);
-            d = new UnitData();
-            d.UnitName = "sextant";
-            d.UnitDesc= "sextant";
-            d.factor = 60;
-            m.Add(d);
-            return m;
+            data.factor = 0.9;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "mil";
+            data.UnitDesc= "mil";
+            data.factor = 0.05625;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "revolution";
+            data.UnitDesc= "revolution";
+            data.factor = 360;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "quadrant";
+            data.UnitDesc= "quadrant";
+            data.factor = 90;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "octant";
+            data.UnitDesc= "octant";
+            data.factor = 45;
+            master.Add(data);
+            data = new UnitData();
+            data.UnitName = "sextant";
+            data.UnitDesc= "sextant";
+            data.factor = 60;
+            master.Add(data);
+            return master;
         }       
     }
 }
